@@ -46,7 +46,7 @@ public partial class RMScript : RandomMap {
 
     // Player Destroy All Units
     public void TriggerEffect_PlayerDestroyAllUnits(int playerID) {
-        AddTriggerEffect("Player Destroy All Buildings");
+        AddTriggerEffect("Player Destroy All Units");
 
         SetTriggerEffectParamInt("Player", playerID);
     }
