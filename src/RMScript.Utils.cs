@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 // Terrain selection, GT nugget leveling and nuggets
 public partial class RMScript : RandomMap
