@@ -77,7 +77,7 @@ public partial class RMScript : RandomMap
         //This constraint makes sure objects aren't placed too close to water
         Constraint avoidWaterFar = new TerrainDistanceConstraint("avoid water far", "Land", false, 40.0f);
 
-        //This constraint requires that objects be placed on the island
+        //This constraint keeps objects at least 10 m away from land, so they are placed in the water
         Constraint avoidImpassableLand = new TerrainDistanceConstraint("land constraint", "Land", true, 10.0f);
 
         Constraint avoidForest = new ClassDistanceConstraint("avoid forest", forestClass, 5.0f);
@@ -358,7 +358,7 @@ public partial class RMScript : RandomMap
         areaQE.SetLocation(0.85f, 0.6f);
         // Area E is pushed to the edge opposite the coast and held at least 10 m inside land, so
         // it stays on the far land edge.
-        areaQE.AddConstraint(avoidImpassableLand);
+        areaQE.AddConstraint(avoidWater);
 
         switch (setActualLevel)
         {
