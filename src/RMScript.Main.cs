@@ -181,12 +181,12 @@ public partial class RMScript : RandomMap
         // Picks which map side becomes the coast; RandInt's upper bound is taken as inclusive
         // here, since every switch below handles 1 through 4. If it returned an exclusive range,
         // case 4 would never run.
-        int setActualLevel = RandomMap.RandInt(1, 4);
+        int coastSide = RandomMap.RandInt(1, 4);
 
         // Each case puts the coast centre on one edge and stretches its influence along that whole
         // edge: 1 is the x=1 side, 2 is x=0, 3 is y=1, 4 is y=0. Every later switch on
-        // setActualLevel assumes this mapping.
-        switch (setActualLevel)
+        // coastSide assumes this mapping.
+        switch (coastSide)
         {
             case 1:
                 areaCoast.SetLocation(1, 0.5f);
@@ -219,7 +219,7 @@ public partial class RMScript : RandomMap
         RandomMap.SetPlacementTeam(0);
         // The placement section must match the coast side chosen above, so that players start on
         // the land side of the coast. Case 4 uses 0.9 to 1.1, a section that wraps past 1.0.
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 RandomMap.SetPlacementSection(0.65f, 0.85f);
@@ -262,7 +262,7 @@ public partial class RMScript : RandomMap
 
         // Quest area A sits near the centre line on the side of the map that faces the coast. Its
         // axis swaps between cases 1-2 and 3-4 because the coast direction swaps.
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 areaQA.SetLocation(RandomMap.RandFloat(0.5f, 0.55f), RandomMap.RandFloat(0.75f, 0.9f));
@@ -285,10 +285,10 @@ public partial class RMScript : RandomMap
         areaQB.SetQuest(true);
         areaQB.SetSize(RandomMap.AreaTilesToFraction(600), RandomMap.AreaTilesToFraction(600));
         // This location is always overwritten by the switch below. It only remains if
-        // setActualLevel falls outside 1 to 4.
+        // coastSide falls outside 1 to 4.
         areaQB.SetLocation(RandomMap.RandFloat(0.45f, 0.55f), RandomMap.RandFloat(0.45f, 0.55f));
 
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 areaQB.SetLocation(RandomMap.RandFloat(0.50f, 0.55f), RandomMap.RandFloat(0.40f, 0.6f));
@@ -310,7 +310,7 @@ public partial class RMScript : RandomMap
         areaQC.SetQuest(true);
         areaQC.SetSize(RandomMap.AreaTilesToFraction(70), RandomMap.AreaTilesToFraction(70));
 
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 areaQC.SetLocation(RandomMap.RandFloat(0.50f, 0.55f), RandomMap.RandFloat(0.10f, 0.25f));
@@ -334,7 +334,7 @@ public partial class RMScript : RandomMap
         // This fixed location is always replaced in the switch, which puts area D in a strip near
         // the coast side.
         areaQD.SetLocation(0.85f, 0.6f);
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 areaQD.SetLocation(RandomMap.RandFloat(0.80f, 0.9f), RandomMap.RandFloat(0.20f, 0.8f));
@@ -360,7 +360,7 @@ public partial class RMScript : RandomMap
         // it stays on the far land edge.
         areaQE.AddConstraint(avoidWater);
 
-        switch (setActualLevel)
+        switch (coastSide)
         {
             case 1:
                 areaQE.SetLocation(0.05f, 0.50f);
@@ -458,9 +458,9 @@ public partial class RMScript : RandomMap
         // A single draw from 1 to 3 chooses the map variant: 2 adds one big cliff and raises small
         // cliffs from 3 to 12, 3 adds big forests and lets regular forests pack closer together,
         // and 1 adds neither.
-        int cliffAddition = RandomMap.RandInt(1, 3);
+        int mapVariant = RandomMap.RandInt(1, 3);
 
-        if (cliffAddition == 2)
+        if (mapVariant == 2)
         {
             // The failure counter is reset before each placement batch. Every loop gives up after
             // 5 failed builds in a row, and any success resets the count.
@@ -516,16 +516,16 @@ public partial class RMScript : RandomMap
         //This does the small cliffs
         RandomMap.SetStatusText("", 0.6f);
 
-        int setSmallCliffCount = 3;
+        int smallCliffCount = 3;
 
-        if (cliffAddition == 2)
+        if (mapVariant == 2)
 
         {
-            setSmallCliffCount = 12;
+            smallCliffCount = 12;
         }
 
         m_FailCount = 0;
-        for (int i = 0; i < setSmallCliffCount; i++)
+        for (int i = 0; i < smallCliffCount; i++)
         {
             Area cliffArea = new Area("small cliff" + i);
             cliffArea.SetSize(0.01f, 0.01f);
@@ -572,17 +572,17 @@ public partial class RMScript : RandomMap
 
         // START FOREST AREAS (trees)
         //First we define a variable to let the computer easily know how many areas to make.
-        //m_TreeCount now determines the number of bonus forests.
-        int m_TreeCount = 3 * m_MapSizeMultiplier;
+        //forestCount now determines the number of bonus forests.
+        int forestCount = 3 * m_MapSizeMultiplier;
 
         m_FailCount = 0;
 
         // Big forests are built only in variant 3. They are placed before the regular forests, so
         // the regular forests have to avoid them.
-        if (cliffAddition == 3)
+        if (mapVariant == 3)
 
         {
-            for (int i = 0; i < m_TreeCount; i++)
+            for (int i = 0; i < forestCount; i++)
             {
                 Area treeArea = new Area("Bigforest" + i);
                 treeArea.SetWarnFailure(false);
@@ -637,12 +637,12 @@ public partial class RMScript : RandomMap
         }
 
         //Now we add more trees, a little more random.
-        m_TreeCount = 10 * m_MapSizeMultiplier;
+        forestCount = 10 * m_MapSizeMultiplier;
 
         // The counter is reset so that failures from the big forests do not cut short this loop.
         m_FailCount = 0;  // reset counter for bonus area bitmap collisions
 
-        for (int i = 0; i < m_TreeCount; i++)
+        for (int i = 0; i < forestCount; i++)
         {
             // Now we get into the randomized aspects of making a map. In this case, we're
             // going to create a unique forest area. We're then going to specify some randomized
@@ -688,7 +688,7 @@ public partial class RMScript : RandomMap
             tree.AddConstraint(avoidAll);
             // In variant 3 the regular forests use a 20 m forest-to-forest gap instead of 30 m, so
             // they still fit around the big forests.
-            if (cliffAddition == 3)
+            if (mapVariant == 3)
             {
                 tree.AddConstraint(forestForestConstraint2);
             }
@@ -749,13 +749,13 @@ public partial class RMScript : RandomMap
         //PROJENIES AND RANDOM ANIMAL PLACEMENT
         RandomMap.SetStatusText("", 0.8f);
         // Create some pronghorn. We use the standard regional patch methodology.
-        int m_PrImpala = RandomMap.RandInt(6, 8);
+        int herdSize = RandomMap.RandInt(6, 8);
         // The loop starts at 1, so it runs 4*multiplier-1 times. For example, Standard gives 11
         // herds, each of 6 to 8 animals.
         for (int i = 1; i < 4 * m_MapSizeMultiplier; i++)
         {
             // region and huntableType are expected to be set by earlier terrain setup.
-            GenericHuntingArea huntArea = new GenericHuntingArea(region, huntableType, m_PrImpala);
+            GenericHuntingArea huntArea = new GenericHuntingArea(region, huntableType, herdSize);
             huntArea.MainArea.AddConstraint(questTargetConstraint);
             huntArea.MainArea.AddConstraint(prongHuntableConstraintDeer);
             huntArea.MainArea.AddConstraint(avoidWater);
@@ -769,12 +769,12 @@ public partial class RMScript : RandomMap
 
         RandomMap.SetStatusText("", 0.83f);
 
-        int m_Predator = -1;
+        int predatorGroupSize = -1;
         ObjectDef predator = new ObjectDef("predator");
         // A single random group size from 1 to suggestedPredatorNum is used for every predator
         // group. If suggestedPredatorNum is below 1, the range is invalid.
-        m_Predator = RandomMap.RandInt(1, suggestedPredatorNum);
-        predator.AddItem(predatorType, m_Predator, 4.0f);
+        predatorGroupSize = RandomMap.RandInt(1, suggestedPredatorNum);
+        predator.AddItem(predatorType, predatorGroupSize, 4.0f);
         predator.SetMinDistance(0.0f);
         predator.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));  // Make sure it doesn't actually go offscreen
         predator.AddConstraint(avoidAll);
