@@ -103,10 +103,10 @@ public partial class RMScript : RandomMap
         Constraint forestForestConstraint2 = new ClassDistanceConstraint("forest vs forest close", forestClass, 20);
 
         // This constraint is used to ensure gold mines are placed away from each other
-        Constraint forestGoldConstraint = new TypeDistanceConstraint("gold vs gold", "MineGold", 75.0f);
+        Constraint goldGoldConstraint = new TypeDistanceConstraint("gold vs gold", "MineGold", 75.0f);
 
         // This constraint is used to ensure stone mines are placed away from each other
-        Constraint forestStoneConstraint = new TypeDistanceConstraint("stone vs stone", "MineStone", 75.0f);
+        Constraint stoneStoneConstraint = new TypeDistanceConstraint("stone vs stone", "MineStone", 75.0f);
 
         // This constraint is used to ensure hills are placed away from each other
         Constraint hillHillConstraint = new ClassDistanceConstraint("hill v hill", HillsClass, 20.0f);
@@ -129,13 +129,13 @@ public partial class RMScript : RandomMap
         Constraint predatorConstraint = new TypeDistanceConstraint("predator vs predator", predatorType, 80);
 
         // This constraint is used to ensure predators are away from forests
-        Constraint predatorCliffConstraint = new ClassDistanceConstraint("predator vs forest", forestClass, 10);
+        Constraint predatorForestConstraint = new ClassDistanceConstraint("predator vs forest", forestClass, 10);
 
         // This constraint is used to make sure animals aren't placed on top of each other
         Constraint dangerousConstraint = new TypeDistanceConstraint("dangerous vs dangerous", dangerousType, 60);
 
         // This constraint is used to ensure dangerous animals are away from forests
-        Constraint dangerousCliffConstraint = new ClassDistanceConstraint("dangerous vs forest", forestClass, 10);
+        Constraint dangerousForestConstraint = new ClassDistanceConstraint("dangerous vs forest", forestClass, 10);
 
         //This constraint is used to ensure the fish are placed away from each other
         Constraint prongFishConstraint = new TypeDistanceConstraint("fish vs fish", "Resource_Fish", 15);
@@ -730,7 +730,7 @@ public partial class RMScript : RandomMap
         goldMine.AddConstraint(questTargetConstraint);
         // Mines of the same kind must be at least 75 m apart, so on small maps fewer than the
         // requested number may fit.
-        goldMine.AddConstraint(forestGoldConstraint);
+        goldMine.AddConstraint(goldGoldConstraint);
         goldMine.PlaceAtLoc(0, 0.5f, 0.5f, goldMineCount);
 
         //STONE MINE
@@ -741,7 +741,7 @@ public partial class RMScript : RandomMap
         stoneMine.SetMaxDistance(RandomMap.XFractionToMeters(0.5f));  // Make sure it doesn't actually go offscreen
         stoneMine.AddConstraint(avoidAll);
         stoneMine.AddConstraint(questTargetConstraint);
-        stoneMine.AddConstraint(forestStoneConstraint);
+        stoneMine.AddConstraint(stoneStoneConstraint);
         stoneMine.PlaceAtLoc(0, 0.5f, 0.5f, stoneMineCount);
 
         //GOLD AND STONE DONE
@@ -780,7 +780,7 @@ public partial class RMScript : RandomMap
         predator.AddConstraint(avoidAll);
         predator.AddConstraint(avoidWater);
         predator.AddConstraint(predatorConstraint);
-        predator.AddConstraint(predatorCliffConstraint);
+        predator.AddConstraint(predatorForestConstraint);
         predator.AddConstraint(questTargetConstraintFar);
         // The number of predator groups is 2*multiplier. They also stay 30 m from quest targets,
         // which is farther than the other animals.
@@ -797,7 +797,7 @@ public partial class RMScript : RandomMap
         dangerous.AddConstraint(avoidWater);
         dangerous.AddConstraint(playerConstraint);
         dangerous.AddConstraint(dangerousConstraint);
-        dangerous.AddConstraint(dangerousCliffConstraint);
+        dangerous.AddConstraint(dangerousForestConstraint);
         dangerous.AddConstraint(questTargetConstraint);
         // The loop starts at 1, so it places 3*multiplier-1 single groups. For example, Standard
         // gives 8.
