@@ -274,11 +274,11 @@ public partial class RMScript : RandomMap {
     }
 
     // Fire Event
-    public void TriggerEffect_FireEvent(int triggerID) {
+    public void TriggerEffect_FireEvent(int eventID) {
         AddTriggerEffect("Fire Event");
 
-        // The value goes in as "EventID", so triggerID is the ID of the event to fire.
-        SetTriggerEffectParamInt("EventID", triggerID);
+        // The ID of the event to fire
+        SetTriggerEffectParamInt("EventID", eventID);
     }
 
 
