@@ -366,15 +366,12 @@ public partial class RMScript : RandomMap
                 areaQE.SetLocation(0.05f, 0.50f);
                 break;
             case 2:
-
                 areaQE.SetLocation(0.95f, 0.50f);
                 break;
             case 3:
-
                 areaQE.SetLocation(0.50f, 0.05f);
                 break;
             case 4:
-
                 areaQE.SetLocation(0.50f, 0.95f);
                 break;
         }
@@ -400,8 +397,8 @@ public partial class RMScript : RandomMap
             int hillTiles = RandomMap.RandInt(200, 500);
             float hillFraction = RandomMap.AreaTilesToFraction(hillTiles);
             hill.SetSize(hillFraction, hillFraction);
-                                                      // Now set the actual area to be a bit more random. The coherence is a real number between
-                                                      // 0.0 and 1.0, where a higher number will give a more circular shape.
+            // Now set the actual area to be a bit more random. The coherence is a real number between
+            // 0.0 and 1.0, where a higher number will give a more circular shape.
             hill.SetCoherence(RandomMap.RandFloat(0.7f, 0.9f));
             hill.SetSmoothDistance(RandomMap.RandInt(5, 10));
             //We can also control how fragmented the area is with these commands
@@ -519,7 +516,6 @@ public partial class RMScript : RandomMap
         int smallCliffCount = 3;
 
         if (mapVariant == 2)
-
         {
             smallCliffCount = 12;
         }
@@ -580,7 +576,6 @@ public partial class RMScript : RandomMap
         // Big forests are built only in variant 3. They are placed before the regular forests, so
         // the regular forests have to avoid them.
         if (mapVariant == 3)
-
         {
             for (int i = 0; i < forestCount; i++)
             {
